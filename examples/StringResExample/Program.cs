@@ -5,6 +5,12 @@ namespace RapidXamlToolkit.Resources.Example
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 0 || (args[0] == "--culture" && args.Length < 3))
+            {
+                System.Console.WriteLine("Usage: StringResExample [--culture NAME] TEXT-NAME [ARGUMENT ...]");
+                return 1;
+            }
+
             int first = 0;
             if (args[0] == "--culture")
             {
